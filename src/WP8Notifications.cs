@@ -66,6 +66,7 @@ namespace WP8ExtraTools
     {
       // The flag starts as true and turns false only after the debug-only method below has run, so
       // reading it before that call reports a release build.
+      SetIsReleaseToFalseIfDebugMode();
       return isRelease;
     }
 
