@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using Microsoft.Phone.Scheduler;
 
 namespace WP8ExtraTools
 {
@@ -19,7 +20,9 @@ namespace WP8ExtraTools
     /// <param name="expirationTime">Expireation time of the reminder.</param>
     /// <param name="navigationUri">Navigation uri to be launched from the reminder.</param>
     public static void SetReminder(string name, string title, string content, DateTime beginTime, DateTime expirationTime, Uri navigationUri)
-        {}
+    {
+      ScheduledActionService.Add(new Reminder(name) { Title = title, Content = content, BeginTime = beginTime, ExpirationTime = expirationTime, NavigationUri = navigationUri });
+    }
 
     /// <summary>
     /// Method to schedule a toast.
@@ -27,7 +30,9 @@ namespace WP8ExtraTools
     /// <param name="agentName">Name of the new toast.</param>
     /// <param name="agentDescription">Internal description of the toast.</param>
     public static void SetToast(string agentName, string agentDescription)
-        {}
+    {
+      ScheduledActionService.Add(new PeriodicTask(agentName) { Description = agentDescription });
+    }
 
     /// <summary>
     /// Helper for writing data into isolated storage.
@@ -56,7 +61,10 @@ namespace WP8ExtraTools
     /// </summary>
     /// <param name="name">Name of the reminder or toast.</param>
     public static void RemoveAgent(string name)
-        {}
+    {
+      if (ScheduledActionService.Find(name) != null)
+        ScheduledActionService.Remove(name);
+    }
 
     /// <summary>
     /// Simple utility method that checks whether current module was compiled in Release or Debug mode
