@@ -9,3 +9,5 @@ Console.WriteLine(((Reminder)ScheduledActionService.Find("bonus")).Title);
 Console.WriteLine(((PeriodicTask)ScheduledActionService.Find("toasts")).Description);
 WP8Notifications.RemoveAgent("bonus");
 Console.WriteLine(ScheduledActionService.Find("bonus") == null);
+WP8Notifications.WriteToIsolatedStorage("saves", "progress.txt", "level 3");
+Console.WriteLine(WP8Notifications.ReadFromIsolatedStorage("saves", "progress.txt"));

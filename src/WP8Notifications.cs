@@ -1,12 +1,14 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.IO;
+using System.IO.IsolatedStorage;
 using Microsoft.Phone.Scheduler;
 
 namespace WP8ExtraTools
 {
   /// <summary>
-  /// In the editor these calls schedule, store and remove nothing.
+  /// Schedules and removes reminders and toasts, keeps text files in isolated storage and tells a Release build from a Debug one.
   /// </summary>
   public class WP8Notifications
   {
@@ -41,19 +43,33 @@ namespace WP8ExtraTools
     /// <param name="fileName">Name of the file.</param>
     /// <param name="data">Data to be written.</param>
     public static void WriteToIsolatedStorage(string folderName, string fileName, string data)
-        {}
+    {
+      using (var store = IsolatedStorageFile.GetUserStoreForApplication())
+      {
+        store.CreateDirectory(folderName);
+        using (var writer = new StreamWriter(store.CreateFile(Path.Combine(folderName, fileName))))
+          writer.Write(data);
+      }
+    }
 
     /// <summary>
     /// Helper for reading data from isolated storage.
     /// </summary>
     /// <param name="folderName">Name of the folder.</param>
     /// <param name="fileName">Name of the file.</param>
-    /// <returns>Notice that reading is not available in the editor.</returns>
+    /// <returns>The file's text, or null where there is no such file.</returns>
     public static String ReadFromIsolatedStorage(string folderName, string fileName)
     {
-      // This fixed notice comes back whatever folder or file is named, and callers cannot tell it
+      // A missing file gives null, which callers can tell
       // apart from real file text.
-      return "read from isolated storage is not available in editor";
+      using (var store = IsolatedStorageFile.GetUserStoreForApplication())
+      {
+        var path = Path.Combine(folderName, fileName);
+        if (!store.FileExists(path))
+          return null;
+        using (var reader = new StreamReader(store.OpenFile(path, FileMode.Open)))
+          return reader.ReadToEnd();
+      }
     }
 
     /// <summary>

@@ -42,4 +42,14 @@ public class WP8NotificationsTests
     Assert.Null(ScheduledActionService.Find("gone"));
     Assert.NotNull(ScheduledActionService.Find("kept"));
   }
+
+  [Fact]
+  public void IsolatedStorageReadsBackTheLastTextWritten()
+  {
+    WP8Notifications.WriteToIsolatedStorage("tests", "a.txt", "first");
+    Assert.Equal("first", WP8Notifications.ReadFromIsolatedStorage("tests", "a.txt"));
+    WP8Notifications.WriteToIsolatedStorage("tests", "a.txt", "2");
+    Assert.Equal("2", WP8Notifications.ReadFromIsolatedStorage("tests", "a.txt"));
+    Assert.Null(WP8Notifications.ReadFromIsolatedStorage("tests", "never.txt"));
+  }
 }
